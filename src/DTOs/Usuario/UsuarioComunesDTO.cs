@@ -1,0 +1,28 @@
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
+
+namespace Domain.DTOs.Usuario;
+
+public class UsuarioComunesDTOEdit
+{
+    [Required]
+    public string Nombre { get; set; }
+    [Required]
+    public string Apellido { get; set; }
+    [Required]
+    public Guid IdMunicipio { get; set; }
+    public string? Contrasena { get; set; }
+    [JsonIgnore]
+    public DateTimeOffset FechaModificacion { get; set; } = DateTimeOffset.UtcNow;
+
+}
+public class UsuarioComunesDTOViewBy
+{
+    public Guid Id { get; set; }
+    public string Nombre { get; set; }
+    public string Apellido { get; set; }
+    public string Correo { get; set; }
+    public bool Estado { get; set; }
+    public Guid IdMunicipio { get; set; }
+    public Guid IdDepartamento { get; set; }
+}

@@ -1,0 +1,15 @@
+using System.Text.Json.Serialization;
+
+namespace Domain
+{
+    public class TipoEmpresa
+    {
+        public Guid Id { get; set; }
+        public string Nombre { get; set; }
+        public bool Estado { get; set; } = true;
+        public DateTimeOffset FechaCreacion { get; set; } = DateTime.UtcNow;
+
+        [JsonIgnore]
+        public ICollection<SubEmpresa> SubEmpresas { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Domain.Utils;
+
+public class CambioEstado
+{
+    [Required]
+    public Guid IdEstadoCobroPago {get; set;}
+    public string? Observacion { get; set; }
+}
