@@ -28,7 +28,7 @@ namespace Domain
     /// pair with different member rules, for example Credito to CreditoDTOView or DetalleConsumo to
     /// DetalleConsumoDTOView. Check which of them applies before changing a view.
     /// </summary>
-    public class MapperConfig : Profile
+    public partial class MapperConfig : Profile
     {
         // Configuraciones de objectos del APIServices
 
@@ -48,12 +48,12 @@ namespace Domain
         #region CapitalInversion
         protected void CapitalInversionMapper()
         {
-            // Finalizado is true only when FechaVencimiento equals today's UTC date, compared by
+            // Finalizado is true once FechaVencimiento is today's UTC date or earlier, compared by
             // day, so near midnight it can differ from the local calendar day. Inversionistas
             // flattens the join rows to their investors, one per row, keeping join order and any
             // repeats.
             CreateMap<CapitalInversion, CapitalInversionDTOView>()
-                .ForMember(dest => dest.Finalizado, src => src.MapFrom(c => c.FechaVencimiento == DateOnly.FromDateTime(DateTime.UtcNow)))
+                .ForMember(dest => dest.Finalizado, src => src.MapFrom(c => c.FechaVencimiento <= DateOnly.FromDateTime(DateTime.UtcNow)))
                 .ForMember(dest => dest.Inversionistas, src => src.MapFrom(c =>
                     c.InversionistasCapital.Select(ic => ic.Inversionista).ToList()));
         }
@@ -428,9 +428,8 @@ namespace Domain
         {
             // dMontoSolicitado is this disbursement's MontoDesembolso and dMontoAprobado is the
             // request's MontoOtorgado. dDestinoCredito shows the product name, not the request's
-            // DestinoCredito. Partner fields are relabelled: dAreaTrabajo holds Socio.Direccion
-            // and dResponsable holds Socio.CasaMatriz, whereas DetalleConsultaByID fills
-            // Responsable from Socio.Responsable.
+            // DestinoCredito. dAreaTrabajo holds Socio.Direccion, and dResponsable holds
+            // Socio.Responsable, as Responsable does in DetalleConsultaByID.
             CreateMap<DetalleConsumo, DetalleDesembolsoDTOViewBY>()
             .ForMember((dst) => dst.dCID,
                 (src) => src.MapFrom((fld) => fld.IdSolicitud))
@@ -467,7 +466,7 @@ namespace Domain
             .ForMember((dst) => dst.dAreaTrabajo,
                 (src) => src.MapFrom((fld) => fld.Socio.Direccion))
             .ForMember((dst) => dst.dResponsable,
-                (src) => src.MapFrom((fld) => fld.Socio.CasaMatriz))
+                (src) => src.MapFrom((fld) => fld.Socio.Responsable))
             .ForMember((dst) => dst.dCajero,
                 (src) => src.MapFrom((fld) => fld.Socio.Cajero))
             .ForMember((dst) => dst.dMontoAprobado,

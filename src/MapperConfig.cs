@@ -36,7 +36,7 @@ namespace Domain{
     /// ReverseMap, which registers the opposite direction as well, so Create and Edit DTOs can be
     /// mapped back onto entities.
     /// </summary>
-    public class MapperConfig : Profile
+    public partial class MapperConfig : Profile
     {
         /// <summary>
         /// Members with the same name on both sides are copied by convention. ForMember appears
@@ -72,7 +72,7 @@ namespace Domain{
             // The department name is two hops away (Municipio → Departamento). Both navigations
             // have to be loaded, or the field stays null while IdDepartamento, one hop away, is
             // filled.
-            CreateMap<SubEmpresa, SubEmpresaDTOView>().ForMember(dest => dest.IdDepartamento, opt => opt.MapFrom(src => src.Municipio.IdDepartamento)).ForMember(dest => dest.NombreTipoEmpresa, opt => opt.MapFrom(src => src.TipoEmpresas.Nombre)).ForMember(dest => dest.NombreDepartamento, opt => opt.MapFrom(src => src.Municipio.Departamento.Nombre)).ForMember(dest => dest.NombreMunicipio, opt => opt.MapFrom(src => src.Municipio.Nombre)).ForMember(dest => dest.NombreEmpresaMaestra, opt => opt.MapFrom(src => src.EmpresaMaestra.RazonSocial)).ForMember(dest => dest.NombreSubscripcion, opt => opt.MapFrom(src => src.Subscripcion.Nombre)).ReverseMap();
+            CreateMap<SubEmpresa, SubEmpresaDTOView>().ForMember(dest => dest.IdDepartamento, opt => opt.MapFrom(src => src.Municipio.IdDepartamento)).ForMember(dest => dest.NombreTipoEmpresa, opt => opt.MapFrom(src => src.TipoEmpresas.Nombre)).ForMember(dest => dest.NombreDepartamento, opt => opt.MapFrom(src => src.Municipio.Departamento.Nombre)).ForMember(dest => dest.NombreMunicipio, opt => opt.MapFrom(src => src.Municipio.Nombre)).ForMember(dest => dest.NombreEmpresaMaestra, opt => opt.MapFrom(src => src.EmpresaMaestra.RazonSocial)).ForMember(dest => dest.NombreSubscripcion, opt => opt.MapFrom(src => src.Subscripcion.Nombre)).ForMember(dest => dest.Municipio, opt => opt.Ignore()).ReverseMap();
             ///Entidad TipoCuenta DTO CRUD
             CreateMap<TipoCuenta, TipoCuentaDTOCreate>().ReverseMap();
             CreateMap<TipoCuenta, TipoCuentaDTOEdit>().ReverseMap();
@@ -129,6 +129,8 @@ namespace Domain{
                     .MapFrom(src => $"{src.UsuarioCreador.Nombre} {src.UsuarioCreador.Apellido}"))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
+                .ForMember(dest => dest.DestinoCredito, opt => opt.Ignore())
+                .ForMember(dest => dest.UsuarioAnalisis, opt => opt.Ignore())
                 .ReverseMap();
             // Row of the disbursement table. CuentaOrigen is the number of the paying account
             // (CuentaBancaria), while NumeroCuentaTrabajador is the worker's own account. The
@@ -142,7 +144,7 @@ namespace Domain{
                 .ForMember(dest => dest.DocumentoTrabajador, opt => opt
                     .MapFrom(src => src.Trabajador.NumDoc))
                 .ForMember(dest => dest.TipoSolicitud, opt => opt
-                    .MapFrom(src => src.Credito.Solicitud.EstadoSolicitud.Nombre))
+                    .MapFrom(src => src.Credito.Solicitud.TipoSolicitud.Nombre))
                 .ForMember(dest => dest.NombreSubEmpresa, opt => opt
                     .MapFrom(src => src.SubEmpresa.RazonSocial))
                 .ForMember(dest => dest.NombreEstadoCredito, opt => opt
@@ -171,6 +173,7 @@ namespace Domain{
                     .MapFrom(src => src.Credito.Solicitud.FechaCreacion))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
+                .ForMember(dest => dest.Producto, opt => opt.Ignore())
                 .ReverseMap();
             // In this request view, the available quota comes from the worker
             // (Trabajador.CupoDisponible). In the consumption views it comes from the credit.
@@ -211,6 +214,7 @@ namespace Domain{
                     .MapFrom(src => $"{src.UsuarioCreador.Nombre} {src.UsuarioCreador.Apellido}"))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
+                .ForMember(dest => dest.DestinoCredito, opt => opt.Ignore())
                 .ReverseMap();
             // Request list view. Names of type, status, companies and users are resolved from
             // their navigations, and the user names are joined the same way as the worker's.
@@ -234,6 +238,7 @@ namespace Domain{
             CreateMap<Solicitud, SolicitudCreditoDTOView>()
                 .ForMember(dest => dest.NombreTipoSolicitud, opt => opt
                     .MapFrom(src => src.TipoSolicitud.Nombre))
+                .ForMember(dest => dest.DestinoCredito, opt => opt.Ignore())
                 .ReverseMap();
             // Resolves the same related names as the request list view.
             CreateMap<Solicitud, SolicitudDTOViewBy>()
@@ -306,6 +311,8 @@ namespace Domain{
                     .MapFrom(src => src.Creditos == null ? true : false))
                 .ForMember(dest => dest.NombreTipoContrato, opt => opt
                     .MapFrom(src => src.TipoContrato.Nombre))
+                .ForMember(dest => dest.Municipio, opt => opt.Ignore())
+                .ForMember(dest => dest.Sector, opt => opt.Ignore())
                 .ReverseMap();
             // Single-worker view. It resolves the same related names as the list view but does not
             // carry the deduction percentages.
@@ -365,6 +372,8 @@ namespace Domain{
                 .ForMember(dest => dest.Contrasena, opt => opt
                     .Condition(src => !string.IsNullOrWhiteSpace(src.Contrasena)))
                 .ReverseMap()
+                .ForMember(dest => dest.EmpresaMaestra, opt => opt.Ignore())
+                .ForMember(dest => dest.EmpresaMaestraId, opt => opt.Ignore())
                 .ForMember(dest => dest.Contrasena, opt => opt.Ignore());
             // Same password rule as the company-user edit map. The forward direction copies
             // Contrasena only when it holds visible text, and the reverse direction never writes
@@ -373,6 +382,8 @@ namespace Domain{
                 .ForMember(dest => dest.Contrasena, opt => opt
                     .Condition(src => !string.IsNullOrWhiteSpace(src.Contrasena)))
                 .ReverseMap()
+                .ForMember(dest => dest.EmpresaMaestra, opt => opt.Ignore())
+                .ForMember(dest => dest.EmpresaMaestraId, opt => opt.Ignore())
                 .ForMember(dest => dest.Contrasena, opt => opt.Ignore());
             // The department is reached through the user's Municipio.
             CreateMap<Usuario, UsuarioComunesDTOViewBy>()
@@ -419,6 +430,7 @@ namespace Domain{
                     .MapFrom(src => $"{src.UsuarioCreador.Nombre} {src.UsuarioCreador.Apellido}"))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
+                .ForMember(dest => dest.Trabajador, opt => opt.Ignore())
                 .ReverseMap();
             // Adds the credit's consumption list to the detail view. Each element goes through the
             // registered DetalleConsumo map for the element type, so that map must exist for this
@@ -448,6 +460,7 @@ namespace Domain{
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
                 .ForMember(dest => dest.DetalleConsumos, opt => opt
                     .MapFrom(src => src.DetalleConsumos))
+                .ForMember(dest => dest.Trabajador, opt => opt.Ignore())
                 .ReverseMap();
             ///Entidad Documento DTO CRUD
             CreateMap<Documento, DocumentoDTOCreate>().ReverseMap();
@@ -470,6 +483,7 @@ namespace Domain{
                     .MapFrom(src => src.TipoConsumo.Nombre))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
+                .ForMember(dest => dest.Producto, opt => opt.Ignore())
                 .ReverseMap();
             // Disbursement view. CuentaOrigen is the number of the paying account.
             CreateMap<DetalleConsumo, DetalleDesembolsoDTOView>()
@@ -481,6 +495,7 @@ namespace Domain{
                     .MapFrom(src => src.SubEmpresa.RazonSocial))
                 .ForMember(dest => dest.NombreTrabajador, opt => opt
                     .MapFrom(src => $"{src.Trabajador.Nombre} {src.Trabajador.Apellido}"))
+                .ForMember(dest => dest.Producto, opt => opt.Ignore())
                 .ReverseMap();
             // Same fields as the disbursement table row except CuentaOrigen. The quota and request
             // date again go through Credito and its Solicitud.
@@ -490,7 +505,7 @@ namespace Domain{
                 .ForMember(dest => dest.DocumentoTrabajador, opt => opt
                     .MapFrom(src => src.Trabajador.NumDoc))
                 .ForMember(dest => dest.TipoSolicitud, opt => opt
-                    .MapFrom(src => src.Credito.Solicitud.EstadoSolicitud.Nombre))
+                    .MapFrom(src => src.Credito.Solicitud.TipoSolicitud.Nombre))
                 .ForMember(dest => dest.NombreSubEmpresa, opt => opt
                     .MapFrom(src => src.SubEmpresa.RazonSocial))
                 .ForMember(dest => dest.NombreEstadoCredito, opt => opt
@@ -626,6 +641,7 @@ namespace Domain{
                     .MapFrom(src => src.Banco.Nombre))
                  .ForMember(dest => dest.NombreTipoCuenta, opt => opt
                     .MapFrom(src => src.TipoCuenta.Nombre))
+                .ForMember(dest => dest.Sucursal, opt => opt.Ignore())
                 .ReverseMap();
             ///Entidad PagoAliado DTO CRUD
             CreateMap<PagoAliado, PagoAliadoDTOCreate>()
@@ -659,6 +675,7 @@ namespace Domain{
             CreateMap<DetallePagoAliado, DetallePagoAliadoDTOView>()
                 .ForMember(dest => dest.NumeroFactura, opt => opt
                     .MapFrom(src => src.DetalleConsumo.NumeroFactura))
+                .ForMember(dest => dest.DetalleConsumo, opt => opt.Ignore())
                 .ReverseMap();
             ///Entidad PagoTrabajador DTO CRUD
             CreateMap<PagoTrabajador, PagoTrabajadorDTOCreate>()
@@ -684,6 +701,7 @@ namespace Domain{
                     .MapFrom(src => src.EmpresaMaestra.RazonSocial))
                  .ForMember(dest => dest.NombreTipoPagoTrabajador, opt => opt
                     .MapFrom(src => src.TipoPagoTrabajador.Nombre))
+                .ForMember(dest => dest.SubEmpresa, opt => opt.Ignore())
                 .ReverseMap();
             // Adds the payment's detail lines, renamed from the plural entity collection to the
             // singular DTO member.
@@ -698,6 +716,7 @@ namespace Domain{
                     .MapFrom(src => src.EmpresaMaestra.RazonSocial))
                 .ForMember(dest => dest.DetallePagoTrabajador, opt => opt
                     .MapFrom(src => src.DetallePagoTrabajadores))
+                .ForMember(dest => dest.SubEmpresa, opt => opt.Ignore())
                 .ReverseMap();
 
             // Worker payment view with the worker's document and joined name. The worker's data is

@@ -12,6 +12,7 @@ public DateOnly FechaFinal { get; set; }
 public decimal? ValorAbono { get; set; }
 public decimal Total { get; set; }
 public string Observacion { get; set; }
+public string? NumeroCuenta { get; set; }
 public Guid IdEmpresa { get; set; }
 public Guid IdSubEmpresa { get; set; }
 public Guid? IdTrabajador { get; set; }
@@ -39,6 +40,9 @@ public virtual Trabajador? Trabajador { get; set; }
 
 [JsonIgnore]
 public ICollection<DetallePagoTrabajador>? DetallePagoTrabajadores { get; set; }
+
+[JsonIgnore]
+public ICollection<DetallePagoTrabajador>? DetallePagosTrabajador { get; set; }
 
 [JsonIgnore]
 public virtual EstadoCobroPago? EstadoCobroPago { get; set; }

@@ -15,6 +15,22 @@ namespace Domain
         public Guid IdEmpresa { get; set; }
         public Guid IdTrabajador { get; set; }
         public Guid IdEstadoSolicitud { get; set; }
+        public Guid TrabajadorId { get; set; }
+        public Guid SubEmpresaId { get; set; }
+        public Guid DestinoCreditoId { get; set; }
+        public decimal MontoAprobado { get; set; }
+        public decimal MontoOtorgado { get; set; }
+        public decimal TasaInteresMensual { get; set; }
+        public decimal InteresMoratorio { get; set; }
+        public decimal MontoDesembolsado { get; set; }
+        public int PlazoMaximoPago { get; set; }
+        public DateOnly? FechaPrimerCorte { get; set; }
+        public DateOnly? FechaUltimoCorte { get; set; }
+        public DateOnly? FechaLiquidacion { get; set; }
+        public string? EstadoProceso { get; set; }
+        public string? ComentarioAnalisis { get; set; }
+        public string? ReferenciaSolicitud { get; set; }
+        public string? VersionToken { get; set; }
         public Guid IdUsuarioCreacion { get; set; }
         public Guid IdUsuarioModificacion { get; set; }
         public DateTimeOffset FechaCreacion { get; set; }
@@ -37,6 +53,18 @@ namespace Domain
 
         [JsonIgnore]
         public virtual EstadoSolicitud EstadoSolicitud { get; set; }
+
+        [JsonIgnore]
+        public virtual Usuario? UsuarioCreador { get; set; }
+
+        [JsonIgnore]
+        public virtual Usuario? UsuarioModificador { get; set; }
+
+        [JsonIgnore]
+        public virtual Usuario? UsuarioAnalisis { get; set; }
+
+        [JsonIgnore]
+        public virtual DestinoCredito? DestinoCredito { get; set; }
 
         [JsonIgnore]
         public ICollection<Credito>? Creditos { get; set; }

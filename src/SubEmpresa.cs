@@ -9,6 +9,7 @@ public class SubEmpresa
     public string? Correo { get; set; }
     public string? Telefono { get; set; }
     public string? RazonSocial { get; set; }
+    public string? Nombre { get; set; }
     public string? Direccion { get; set; }
     public decimal? PorcCobro { get; set; }
     public decimal? ValorSubscripcion { get; set; }

@@ -13,6 +13,7 @@ public class TasaInteres
         public Guid IdUsuarioCreacion {get; set;}
         public Guid IdUsuarioModificacion {get; set;}
         public DateOnly Vigencia {get; set;}
+        public int PlazoMaximo {get; set;}
         public bool Estado {get; set;} = true;
         public DateTimeOffset FechaCreacion { get; set; } = DateTimeOffset.UtcNow;// Guarda la fecha y hora de registro
         public DateTimeOffset FechaModificacion { get; set; } = DateTimeOffset.UtcNow;// Guarda la fecha y hora de modificación

@@ -37,6 +37,29 @@ namespace Domain
         public Guid IdDeduccionLegal { get; set; }
         public Guid IdTipoContrato { get; set; }
         public Guid IdMunicipio { get; set; }
+        public Guid SectorId { get; set; }
+        public Guid? SubEmpresaId { get; set; }
+        public string? Nombre { get; set; }
+        public string? Apellido { get; set; }
+        public string? Nombres { get; set; }
+        public string? Apellidos { get; set; }
+        public string? Cedula { get; set; }
+        public string? TipoIngreso { get; set; }
+        public string? LugarTrabajo { get; set; }
+        public string? TelefonoPrincipal { get; set; }
+        public string? TelefonoSecundario { get; set; }
+        public string? CorreoElectronico { get; set; }
+        public string? Rubro { get; set; }
+        public string? EntidadLaboral { get; set; }
+        public string? NumeroCuenta { get; set; }
+        public string? UrlFotoPerfil { get; set; }
+        public DateOnly FechaIngreso { get; set; }
+        public decimal CupoDisponible { get; set; }
+        public decimal Cuota { get; set; }
+        public decimal MontoMaximo { get; set; }
+        public decimal SalarioBasico { get; set; }
+        public int NumDependientes { get; set; }
+        public bool Domiciliado { get; set; }
         public bool Estado { get; set; } = true;
         public DateTimeOffset FechaCreacion { get; set; } = DateTimeOffset.UtcNow;
 
@@ -77,6 +100,9 @@ namespace Domain
         public TipoContrato TipoContrato { get; set; }
 
         [JsonIgnore]
+        public virtual Sector? Sector { get; set; }
+
+        [JsonIgnore]
         public ICollection<Credito>? Creditos { get; set; }
 
         [JsonIgnore]
@@ -96,5 +122,8 @@ namespace Domain
 
         [JsonIgnore]
         public ICollection<DetallePagoTrabajador>? DetallePagoTrabajadores { get; set; }
+
+        [JsonIgnore]
+        public ICollection<Cuota>? Cuotas { get; set; }
     }
 }

@@ -7,10 +7,13 @@ namespace Domain
         public Guid Id { get; set; }
         public string Nombre { get; set; }
         public string Apellido { get; set; }
+        public string? Apellidos { get; set; }
+        public string? Identificador { get; set; }
         public string Correo { get; set; }
         public string Contrasena { get; set; }
         public Guid IdRol { get; set; }
         public Guid? IdEmpresa { get; set; }
+        public string? EmpresaMaestraId { get; set; }
         public Guid IdTipoUsuario { get; set; }
         public Guid IdMunicipio { get; set; }
         public Guid? IdSubEmpresa { get; set; }

@@ -12,6 +12,7 @@ public class UsuarioComunesDTOEdit
     [Required]
     public Guid IdMunicipio { get; set; }
     public string? Contrasena { get; set; }
+    public Domain.EmpresaMaestra? EmpresaMaestra { get; set; }
     [JsonIgnore]
     public DateTimeOffset FechaModificacion { get; set; } = DateTimeOffset.UtcNow;
 
@@ -25,4 +26,7 @@ public class UsuarioComunesDTOViewBy
     public bool Estado { get; set; }
     public Guid IdMunicipio { get; set; }
     public Guid IdDepartamento { get; set; }
+    public string? CodigoUnico { get; set; }
+    public string? Empresa { get; set; }
+    public string? Nombres { get; set; }
 }

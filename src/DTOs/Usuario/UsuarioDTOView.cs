@@ -6,6 +6,7 @@ public class UsuarioDTOView
     public string Nombre { get; set; }
     public string Apellido { get; set; }
     public string Correo { get; set; }
+    public string? Identificador { get; set; }
     public Guid IdRol { get; set; }
     public string? NombreRol { get; set; }
     public string? NombreEmpresaMaestra { get; set; }
@@ -15,5 +16,6 @@ public class UsuarioDTOView
     public Guid? IdSubEmpresa { get; set; }
     public string? NombreSubEmpresa { get; set; }
     public Guid? IdEmpresa { get; set; } = Guid.Empty;
+    public string? EmpresaMaestraId { get; set; }
     public bool Estado { get; set; } = true;
 }

@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class CobroFijo
+    {
+        public Guid Id { get; set; }
+        public string? Nombre { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.Banco;
+
+public class BancoDTOCreate
+{
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Banco;
+
+public class BancoDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.CapitalInversion;
+
+public class CapitalInversionDTOCreate
+{
+    public DateOnly FechaVencimiento { get; set; }
+}

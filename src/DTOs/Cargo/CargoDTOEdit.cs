@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Cargo;
+
+public class CargoDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? Nombre { get; set; }
+}

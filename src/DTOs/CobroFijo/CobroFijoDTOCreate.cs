@@ -1,0 +1,6 @@
+namespace Domain.DTOs.CobroFijo;
+
+public class CobroFijoDTOCreate
+{
+    public string? Nombre { get; set; }
+}

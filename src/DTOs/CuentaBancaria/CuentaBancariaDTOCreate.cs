@@ -1,0 +1,6 @@
+namespace Domain.DTOs.CuentaBancaria;
+
+public class CuentaBancariaDTOCreate
+{
+    public string? NumeroCuenta { get; set; }
+}

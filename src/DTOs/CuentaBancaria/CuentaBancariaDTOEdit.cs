@@ -1,0 +1,7 @@
+namespace Domain.DTOs.CuentaBancaria;
+
+public class CuentaBancariaDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? NumeroCuenta { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace Domain.DTOs.DeduccionLegal;
+
+public class DeduccionLegalDTOView
+{
+    public Guid Id { get; set; }
+    public decimal PorcentajePension { get; set; }
+    public decimal PorcentajeSalud { get; set; }
+}

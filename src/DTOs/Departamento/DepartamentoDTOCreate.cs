@@ -1,0 +1,6 @@
+namespace Domain.DTOs.Departamento;
+
+public class DepartamentoDTOCreate
+{
+    public string? Nombre { get; set; }
+}

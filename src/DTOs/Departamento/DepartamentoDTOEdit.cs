@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Departamento;
+
+public class DepartamentoDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? Nombre { get; set; }
+}

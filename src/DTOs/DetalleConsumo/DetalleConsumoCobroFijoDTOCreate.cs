@@ -1,0 +1,6 @@
+namespace Domain.DTOs.DetalleConsumo;
+
+public class DetalleConsumoCobroFijoDTOCreate
+{
+    public decimal Monto { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.DetallePagoTrabajador;
+
+public class DetallePagoTrabajadorDTOCreate
+{
+    public Guid CobroTrabajadorId { get; set; }
+    public Guid PagoTrabajadorId { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.Documento;
+
+public class DocumentoDTOCreate
+{
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.EmpresaMaestra;
+
+public class EmpresaMaestraDTOCreate
+{
+    public string? RazonSocial { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.EmpresaMaestra;
+
+public class EmpresaMaestraDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? RazonSocial { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.Genero;
+
+public class GeneroDTOCreate
+{
+    public string? Nombre { get; set; }
+}

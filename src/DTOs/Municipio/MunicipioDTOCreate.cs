@@ -1,0 +1,7 @@
+namespace Domain.DTOs.Municipio;
+
+public class MunicipioDTOCreate
+{
+    public string? Nombre { get; set; }
+    public Guid IdDepartamento { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.NivelRiesgo;
+
+public class NivelRiesgoDTOCreate
+{
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.NivelRiesgo;
+
+public class NivelRiesgoDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? Nombre { get; set; }
+}

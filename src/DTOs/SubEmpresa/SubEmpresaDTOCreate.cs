@@ -1,0 +1,6 @@
+namespace Domain.DTOs.SubEmpresa;
+
+public class SubEmpresaDTOCreate
+{
+    public string? RazonSocial { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.SubEmpresa;
+
+public class SubEmpresaDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? RazonSocial { get; set; }
+}

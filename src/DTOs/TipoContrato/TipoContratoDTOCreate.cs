@@ -1,0 +1,6 @@
+namespace Domain.DTOs.TipoContrato;
+
+public class TipoContratoDTOCreate
+{
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Domain.DTOs.TipoContrato;
+
+public class TipoContratoDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.TipoCuenta;
+
+public class TipoCuentaDTOCreate
+{
+    public string? Nombre { get; set; }
+}

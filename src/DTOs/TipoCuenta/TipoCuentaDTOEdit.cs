@@ -1,0 +1,7 @@
+namespace Domain.DTOs.TipoCuenta;
+
+public class TipoCuentaDTOEdit
+{
+    public Guid Id { get; set; }
+    public string? Nombre { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Domain.DTOs.Trabajador;
+
+public class TrabajadorPDFDTOView
+{
+    public Guid Id { get; set; }
+}

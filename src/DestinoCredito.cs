@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class DestinoCredito
+    {
+        public Guid Id { get; set; }
+        public string? Destino { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class EstadoCredito
+    {
+        public Guid Id { get; set; }
+        public string? Nombre { get; set; }
+    }
+}

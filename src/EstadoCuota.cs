@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public enum EstadoCuota
+    {
+        Pendiente,
+        Pagada
+    }
+}

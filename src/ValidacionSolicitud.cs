@@ -1,0 +1,7 @@
+namespace Domain
+{
+    public class ValidacionSolicitud
+    {
+        public Guid Id { get; set; }
+    }
+}
