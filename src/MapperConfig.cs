@@ -670,7 +670,10 @@ namespace Domain{
                     .MapFrom(src => src.DetallePagoAliados))
                 .ReverseMap();
             ///Entidad DetallePagoAliado DTO CRUD
-            CreateMap<DetallePagoAliadoDTOcreate, DetallePagoAliado>().ReverseMap();
+            CreateMap<DetallePagoAliadoDTOcreate, DetallePagoAliado>()
+                .ForMember(dest => dest.MontoCobrar, opt => opt
+                    .MapFrom(src => src.MontoAPagar))
+                .ReverseMap();
             // The invoice number comes from the consumption this payment line settles.
             CreateMap<DetallePagoAliado, DetallePagoAliadoDTOView>()
                 .ForMember(dest => dest.NumeroFactura, opt => opt

@@ -60,15 +60,17 @@ public class CobroPagoTests
             Id = Guid.NewGuid(), EstadoCobroPago = Pagado, SubEmpresa = Aliado, EmpresaMaestra = Matriz,
             DetallePagoAliados = new List<DetallePagoAliado>
             {
-                new() { DetalleConsumoId = consumo.Id, DetalleConsumo = consumo, MontoCobrar = 10 },
-                new() { DetalleConsumoId = Guid.NewGuid(), DetalleConsumo = new DetalleConsumo { NumeroFactura = "F-2" } }
+                new() { DetalleConsumoId = consumo.Id, DetalleConsumo = consumo, MontoCobrar = 55000 },
+                new() { DetalleConsumoId = Guid.NewGuid(), DetalleConsumo = new DetalleConsumo { NumeroFactura = "F-2" }, MontoCobrar = 45000 }
             }
         };
 
         var creado = Mapper.Map<PagoAliadoDTOCreate>(pago);
         Assert.Equal(consumo.Id, creado.DetallePagoAliado![0].DetalleConsumoId);
+        Assert.Equal(new[] { 55000m, 45000m }, creado.DetallePagoAliado.Select(d => d.MontoAPagar));
         var deVuelta = Mapper.Map<PagoAliado>(new PagoAliadoDTOCreate { DetallePagoAliado = creado.DetallePagoAliado });
         Assert.Equal(new[] { consumo.Id, pago.DetallePagoAliados.Last().DetalleConsumoId }, deVuelta.DetallePagoAliados!.Select(d => d.DetalleConsumoId));
+        Assert.Equal(new[] { 55000m, 45000m }, deVuelta.DetallePagoAliados.Select(d => d.MontoCobrar));
 
         var vista = Mapper.Map<PagoAliadoDTOView>(pago);
         Assert.Equal(("Pagado", "Aliado SAS", "Matriz SAS"), (vista.NombreEstadoCobro, vista.NombreSubempresa, vista.NombreEmpresaMaestra));
