@@ -1072,13 +1072,13 @@ namespace Domain
 
         protected void CreditoMapper()
         {
-            // Here MontoTotal subtracts MontoMora: MontoCredito + Solicitud.InteresMoratorio -
-            // MontoMora, e.g. 1000 + 50 - 20 = 1030. CreditoMapperTable declares the same Credito
-            // to CreditoDTOView pair without the subtraction (1000 + 50 = 1050), so the total
+            // Here MontoTotal adds MontoMora: MontoCredito + Solicitud.InteresMoratorio +
+            // MontoMora, e.g. 1000 + 50 + 20 = 1070. CreditoMapperTable declares the same Credito
+            // to CreditoDTOView pair without the mora (1000 + 50 = 1050), so the total
             // shown depends on which of the two methods set up the map.
             CreateMap<Credito, CreditoDTOView>()
                 .ForMember((dst) => dst.MontoTotal,
-                    (src) => src.MapFrom((fld) => fld.MontoCredito + fld.Solicitud.InteresMoratorio - fld.MontoMora));
+                    (src) => src.MapFrom((fld) => fld.MontoCredito + fld.Solicitud.InteresMoratorio + fld.MontoMora));
         }
         protected void CreditoMapperTable()
         {

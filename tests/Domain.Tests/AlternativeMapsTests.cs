@@ -315,7 +315,7 @@ public class AlternativeMapsTests
             Solicitud = NuevaSolicitud(NuevoTrabajador())
         };
 
-        Assert.Equal(1030m, Crear(new PerfilCreditos(moraAlFinal: true)).Map<CreditoDTOView>(credito).MontoTotal);
+        Assert.Equal(1070m, Crear(new PerfilCreditos(moraAlFinal: true)).Map<CreditoDTOView>(credito).MontoTotal);
 
         var mapper = Crear(new PerfilCreditos(moraAlFinal: false));
         var vista = mapper.Map<CreditoDTOView>(credito);
