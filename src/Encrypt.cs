@@ -9,12 +9,11 @@ public class Encrypt
     {
         SHA256 sha256 = SHA256.Create();
         ASCIIEncoding encoding = new ASCIIEncoding();
-        byte[] stream = null;
         StringBuilder sb = new StringBuilder();
-        stream = sha256.ComputeHash(encoding.GetBytes(str));
-        for (int i = 0; i < stream.Length; i++)
+        byte[] hash = sha256.ComputeHash(encoding.GetBytes(str));
+        for (int i = 0; i < hash.Length; i++)
         {
-            sb.AppendFormat("{0:x2}", stream[i]);
+            sb.AppendFormat("{0:x2}", hash[i]);
         }
         return sb.ToString();
     }
