@@ -63,7 +63,7 @@ namespace Domain
         {
             CreateMap<SubEmpresa, SubEmpresaSelectDTOView>()
                 .ForMember((dst) => dst.Clave,
-                    (src) => src.MapFrom((fld) => fld.Id)); ;
+                    (src) => src.MapFrom((fld) => fld.Id));
         }
 
         protected void SubEmpresaDetailsMapper()

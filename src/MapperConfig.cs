@@ -308,7 +308,7 @@ namespace Domain{
                 .ForMember(dest => dest.NombreMunicipio, opt => opt
                     .MapFrom(src => src.Municipio.Nombre))
                 .ForMember(dest => dest.Credito, opt => opt
-                    .MapFrom(src => src.Creditos == null ? true : false))
+                    .MapFrom(src => src.Creditos == null))
                 .ForMember(dest => dest.NombreTipoContrato, opt => opt
                     .MapFrom(src => src.TipoContrato.Nombre))
                 .ForMember(dest => dest.Municipio, opt => opt.Ignore())
